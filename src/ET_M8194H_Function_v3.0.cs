@@ -30,6 +30,14 @@ namespace ET_M8194H_NET_API
         TRANS_ID_ERR = -7,
         FUCTION_CODE_ERR = -8,
     };
+    /// <summary>
+    /// The native connection handle, marshalled as one pointer-sized value. CONNECT and
+    /// ETM_CONNECT_W give a zero Handle when the connection fails; DISCONNECT closes it.
+    /// </summary>
+    public struct EtmHandle
+    {
+        public IntPtr Handle;
+    }
     public enum TCP_CONNECT
     {
         ETM_DISCONNECTED = 0,
