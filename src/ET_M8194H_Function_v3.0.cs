@@ -84,37 +84,37 @@ namespace ET_M8194H_NET_API
     /// </summary>
     public struct MOTION_STATUS
     {
-    [MarshalAs(UnmanagedType.U2)]
+    [MarshalAs(UnmanagedType.I4)]
     public int LP;
-	[MarshalAs(UnmanagedType.U2)]
+	[MarshalAs(UnmanagedType.I4)]
     public int EP;
-	[MarshalAs(UnmanagedType.U2)]
+	[MarshalAs(UnmanagedType.U4)]
     public uint CV;
-    [MarshalAs(UnmanagedType.U2)]
+    [MarshalAs(UnmanagedType.U4)]
     public uint CA;
     [MarshalAs(UnmanagedType.U2)]
     public ushort AxisDi;
     [MarshalAs(UnmanagedType.U2)]
     public ushort ErrorCode;
-	[MarshalAs(UnmanagedType.U2)]
+	[MarshalAs(UnmanagedType.U1)]
     public byte MacroState;
-	[MarshalAs(UnmanagedType.U2)]
+	[MarshalAs(UnmanagedType.U1)]
     public byte EmgState;
      
     };
     public struct MOTION_POSITION
     {
-        [MarshalAs(UnmanagedType.U2)]
+        [MarshalAs(UnmanagedType.I4)]
         public int LP;
-        [MarshalAs(UnmanagedType.U2)]
+        [MarshalAs(UnmanagedType.I4)]
         public int EP;
         [MarshalAs(UnmanagedType.U2)]
         public ushort AxisDi;
         [MarshalAs(UnmanagedType.U2)]
         public ushort ErrorCode;
-        [MarshalAs(UnmanagedType.U2)]
+        [MarshalAs(UnmanagedType.U1)]
         public byte MacroState;
-        [MarshalAs(UnmanagedType.U2)]
+        [MarshalAs(UnmanagedType.U1)]
         public byte EmgState;
     };
 }

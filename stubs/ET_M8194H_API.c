@@ -11,7 +11,11 @@ enum { SUCCESS = 0, MB_ILLEGAL_FUNCTION_CODE = 1, MB_ILLEGAL_DATA_ADDRESS = 2, M
        WRONG_CARD_NO = 11, PAR_ERROR = -3, TIME_OUT = -5, INVALID_HANDLE = -6 };
 enum { ETM_DISCONNECTED = 0, ETM_CONNECTED = 1 };
 
+enum { i8094H_READY = 0, i8094H_MACRO_DOWNLOAD = 3 };
+
 #define MAX_CONN 16
+#define MODULE_ID 0x8194
+#define FIRMWARE_VERSION 0x0300
 #define STAND_IN_VERSION 0x0100
 
 static intptr_t conn[MAX_CONN];   /* open handles, 0 = free slot */
@@ -23,6 +27,37 @@ static uint8_t word_order;
 static int16_t rto = 1000;
 static char pwd[64];
 static uint8_t access_state;
+
+/* the card: four axes */
+typedef struct {
+    int32_t lp, ep, abs, latch;
+    int32_t speed;                /* signed speed of a continuous move, 0 when none */
+    int32_t fl, rl;               /* software limits, while slmt */
+    uint16_t err, home;
+    uint8_t stop, hold, slmt;
+    uint8_t act;                  /* as a trigger axis: the activation axes, 0 when none */
+    uint8_t on_latch, on_preset, nint;   /* as an activation axis: its action */
+} axis_t;
+static axis_t ax[4];
+
+/* values kept per axis by the set-up calls of job 8 */
+enum { P_PULSE_MODE, P_MAX_V, P_HLMT, P_LIMITSTOP, P_NHOME, P_HOME_EDGE, P_ENCODER, P_SERVO, P_ALARM,
+       P_INPOS, P_FILTER, P_VRING, P_AVTRI, P_EXD, P_NORMAL_SPEED, P_SV, P_V, P_A, P_D, P_K, P_L, P_AO,
+       P_PULSE, P_HV, P_HOME_LIMIT, P_HOME_MODE, P_OUT, P_COMPARE, P_PRESET, P_COUNT };
+static int64_t par[P_COUNT][4];
+
+static uint8_t emg, int_off, intf[256];   /* emergency stop; DISABLE_INT; axes per interrupt factor */
+static uint8_t run;                       /* the open continuous run (job 16), 0 when none */
+static uint8_t bvar[128];
+static int32_t var[520], md_l[256];
+static float md_f[256];
+
+/* macro programs (job 21) */
+typedef struct { uint16_t MpNo, IsrNo, wCmd, wLineNo, wErrCode; } MP_DOWNLOAD_INFO;
+static MP_DOWNLOAD_INFO dl;               /* the last download */
+static uint8_t recording;                 /* ETM_MP_DOWNLOAD / ETM_ISR_DOWNLOAD, 0 when not */
+static uint8_t running_state;             /* i8094H_MP_EXECUTION / i8094H_ISR_EXECUTION, 0 when none */
+static uint16_t running;                  /* the running program's number */
 
 #define CHECK(expr) do { int r_ = (expr); if (r_) return r_; } while (0)
 
@@ -60,6 +95,16 @@ static int parse_ip(const char *t, uint32_t *ip)
     *ip = a << 24 | b << 16 | c << 8 | d;
     return 1;
 }
+
+#define EACH(i, mask) for (i = 0; i < 4; i++) if ((mask) >> i & 1)
+
+static int driving(int i) { return ax[i].speed && !ax[i].hold; }
+
+static int32_t cv(int i) { return !driving(i) ? 0 : ax[i].speed < 0 ? -ax[i].speed : ax[i].speed; }
+
+static int32_t ca(int i) { return driving(i) ? (int32_t)par[P_A][i] : 0; }
+
+static uint16_t di(int i) { return (uint16_t)(par[P_SERVO][i] & 1); }   /* servo-on wired back to bit 0 */
 
 static void put_ip(char *t, uint32_t a)
 {
@@ -281,4 +326,238 @@ uint8_t ETM_Reset_PWD(const char *p)
     if (!pwd_is(p)) return 1;
     pwd[0] = 0;
     return 0;
+}
+
+/* ---------------------------------------------------------------- job 7: card and module */
+
+typedef struct { uint16_t Etm8194hState, I8094hState, IllegalFuncErr; } ETM_STATE;
+
+int ETM_GET_MODULE_ID(void *s, uint8_t cardNo, uint16_t *ModID)
+{
+    CHECK(chk(s, cardNo));
+    *ModID = MODULE_ID;
+    return SUCCESS;
+}
+
+int ETM_GET_ETM8194H_FIRMWARE_VERSION(void *s, int32_t *ver)
+{
+    CHECK(chk(s, 0));
+    *ver = FIRMWARE_VERSION;
+    return SUCCESS;
+}
+
+int ETM_GET_i8094H_FIRMWARE_VERSION(void *s, int32_t *ver)
+{
+    CHECK(chk(s, 0));
+    *ver = FIRMWARE_VERSION;
+    return SUCCESS;
+}
+
+int ETM_GET_DEVICE_STATE(void *s, uint8_t cardNo, ETM_STATE *st)
+{
+    CHECK(chk(s, cardNo));
+    st->Etm8194hState = recording;
+    st->I8094hState = recording ? i8094H_MACRO_DOWNLOAD : running_state;
+    st->IllegalFuncErr = dl.wErrCode;
+    return SUCCESS;
+}
+
+int ETM_RESET_CARD(void *s, uint8_t cardNo)
+{
+    int i;
+    CHECK(chk(s, cardNo));
+    for (i = 0; i < 4; i++) ax[i].stop = 0, ax[i].err = 0;
+    emg = 0;
+    running = running_state = 0;
+    return SUCCESS;
+}
+
+int ETM_CLEAR_CARD_BUFFER(void *s, uint8_t cardNo)
+{
+    CHECK(chk(s, cardNo));
+    run = 0;
+    return SUCCESS;
+}
+
+int ETM_LOAD_INITIAL(void *s, uint8_t cardNo)
+{
+    int i;
+    CHECK(chk(s, cardNo));
+    for (i = 0; i < 4; i++) ax[i].lp = ax[i].ep = ax[i].abs = ax[i].speed = ax[i].hold = ax[i].slmt = 0;
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- job 9: variables */
+
+int ETM_WRITE_bVAR(void *s, uint8_t cardNo, uint8_t bvarNo, uint8_t v)
+{
+    CHECK(chk(s, cardNo));
+    if (bvarNo < 128) return MB_ILLEGAL_DATA_ADDRESS;
+    bvar[bvarNo - 128] = v;
+    return SUCCESS;
+}
+
+int ETM_READ_bVAR(void *s, uint8_t cardNo, uint8_t bvarNo, uint8_t *v)
+{
+    CHECK(chk(s, cardNo));
+    if (bvarNo < 128) return MB_ILLEGAL_DATA_ADDRESS;
+    *v = bvar[bvarNo - 128];
+    return SUCCESS;
+}
+
+#define VAR0 0x7FFF0000
+
+int ETM_WRITE_VAR(void *s, uint8_t cardNo, int32_t varNo, int32_t v)
+{
+    CHECK(chk(s, cardNo));
+    if (varNo < VAR0 || varNo >= VAR0 + 520) return MB_ILLEGAL_DATA_ADDRESS;
+    var[varNo - VAR0] = v;
+    return SUCCESS;
+}
+
+int ETM_READ_VAR(void *s, uint8_t cardNo, int32_t varNo, int32_t *v)
+{
+    CHECK(chk(s, cardNo));
+    if (varNo < VAR0 || varNo >= VAR0 + 520) return MB_ILLEGAL_DATA_ADDRESS;
+    *v = var[varNo - VAR0];
+    return SUCCESS;
+}
+
+int ETM_WRITE_MD(void *s, uint8_t cardNo, int32_t mdNo, int32_t ldata, float fdata)
+{
+    CHECK(chk(s, cardNo));
+    if (mdNo < 0 || mdNo > 255) return MB_ILLEGAL_DATA_ADDRESS;
+    md_l[mdNo] = ldata;
+    md_f[mdNo] = fdata;
+    return SUCCESS;
+}
+
+int ETM_READ_MD(void *s, uint8_t cardNo, int32_t mdNo, int32_t *ldata, float *fdata)
+{
+    CHECK(chk(s, cardNo));
+    if (mdNo < 0 || mdNo > 255) return MB_ILLEGAL_DATA_ADDRESS;
+    *ldata = md_l[mdNo];
+    *fdata = md_f[mdNo];
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- jobs 10, 11: positions and status */
+
+#define SET_AXIS(name, field, single)                                  \
+    int ETM_##name(void *s, uint8_t cardNo, uint8_t axis, int32_t v)   \
+    {                                                                  \
+        int i;                                                         \
+        CHECK(chk_axis(s, cardNo, axis, single));                      \
+        EACH(i, axis) ax[i].field = v;                                 \
+        return SUCCESS;                                                \
+    }
+SET_AXIS(SET_LP, lp, 0)
+SET_AXIS(SET_EP, ep, 0)
+SET_AXIS(ABS_SET_POSITION, abs, 1)
+
+/* a read of one axis, and its _4_AXIS form for X, Y, Z, U */
+#define GET_AXIS(name, T, value)                                             \
+    int ETM_##name(void *s, uint8_t cardNo, uint8_t axis, T *v)              \
+    {                                                                        \
+        int i;                                                               \
+        CHECK(chk_axis(s, cardNo, axis, 1));                                 \
+        i = __builtin_ctz(axis);                                             \
+        *v = (T)(value);                                                     \
+        return SUCCESS;                                                      \
+    }                                                                        \
+    int ETM_##name##_4_AXIS(void *s, uint8_t cardNo, T *x, T *y, T *z, T *u) \
+    {                                                                        \
+        T *o[4] = { x, y, z, u };                                            \
+        int i;                                                               \
+        CHECK(chk(s, cardNo));                                               \
+        for (i = 0; i < 4; i++) *o[i] = (T)(value);                          \
+        return SUCCESS;                                                      \
+    }
+GET_AXIS(GET_LP, int32_t, ax[i].lp)
+GET_AXIS(GET_EP, int32_t, ax[i].ep)
+GET_AXIS(ABS_GET_POSITION, int32_t, ax[i].abs)
+GET_AXIS(GET_CV, int32_t, cv(i))
+GET_AXIS(GET_CA, int32_t, ca(i))
+GET_AXIS(GET_DI_ALL, uint16_t, di(i))
+GET_AXIS(GET_DI_SIGNAL_ALL, uint16_t, di(i))
+GET_AXIS(GET_HOME_SEARCH_STATE, uint16_t, ax[i].home)
+GET_AXIS(GET_ERROR_CODE, uint16_t, ax[i].err)
+GET_AXIS(GET_STOP_STATUS, uint8_t, ax[i].stop)
+
+typedef struct { int32_t LP, EP; uint32_t CV, CA; uint16_t AxisDi, ErrorCode; uint8_t MacroState, EmgState; } MOTION_STATUS;
+typedef struct { int32_t LP, EP; uint16_t AxisDi, ErrorCode; uint8_t MacroState, EmgState; } MOTION_POSITION;
+
+/* axis X's positions and state, into either struct */
+#define MOTION_OF_X(m) ((m)->LP = ax[0].lp, (m)->EP = ax[0].ep, (m)->AxisDi = di(0), (m)->ErrorCode = ax[0].err, \
+                        (m)->MacroState = running != 0, (m)->EmgState = emg)
+
+int ETM_GET_MOTION_STATUS(void *s, uint8_t cardNo, MOTION_STATUS *m)
+{
+    CHECK(chk(s, cardNo));
+    MOTION_OF_X(m);
+    m->CV = (uint32_t)cv(0);
+    m->CA = (uint32_t)ca(0);
+    return SUCCESS;
+}
+
+int ETM_GET_MOTION_POSITION(void *s, uint8_t cardNo, MOTION_POSITION *m)
+{
+    CHECK(chk(s, cardNo));
+    MOTION_OF_X(m);
+    return SUCCESS;
+}
+
+int ETM_GET_ERROR_STATE(void *s, uint8_t cardNo, uint8_t *ErrState)
+{
+    int i;
+    CHECK(chk(s, cardNo));
+    for (*ErrState = 0, i = 0; i < 4; i++) *ErrState |= (ax[i].err != 0) << i;
+    return SUCCESS;
+}
+
+int ETM_GET_DRIVING_AXIS(void *s, uint8_t cardNo, uint8_t *DrvAxis)
+{
+    int i;
+    CHECK(chk(s, cardNo));
+    for (*DrvAxis = 0, i = 0; i < 4; i++) *DrvAxis |= driving(i) << i;
+    return SUCCESS;
+}
+
+int ETM_GET_EMERGENCY_STATE(void *s, uint8_t cardNo, uint8_t *EmgState)
+{
+    CHECK(chk(s, cardNo));
+    *EmgState = emg;
+    return SUCCESS;
+}
+
+/* moves finish the moment they are given: both buffer levels are always free */
+int ETM_GET_FREE_BUFFER(void *s, uint8_t cardNo, uint8_t *FreeBufNum)
+{
+    CHECK(chk(s, cardNo));
+    *FreeBufNum = 2;
+    return SUCCESS;
+}
+
+int ETM_GET_INTERPOL_RDY_FLAG(void *s, uint8_t cardNo, uint8_t *flag)
+{
+    CHECK(chk(s, cardNo));
+    *flag = 3;
+    return SUCCESS;
+}
+
+int ETM_GET_TRIG_INTFACTOR(void *s, uint8_t cardNo, uint8_t nINT, uint8_t *pAxis)
+{
+    CHECK(chk(s, cardNo));
+    *pAxis = int_off ? 0 : intf[nINT];
+    return SUCCESS;
+}
+
+int ETM_GET_USER_RINT(void *s, uint8_t cardNo, uint8_t nINT, uint8_t *pAxis)
+{
+    int i, j;
+    CHECK(chk(s, cardNo));
+    *pAxis = 0;
+    for (i = 0; i < 4; i++)
+        EACH(j, ax[i].act) if (ax[j].nint == nINT) *pAxis |= 1 << i;
+    return SUCCESS;
 }
