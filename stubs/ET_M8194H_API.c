@@ -46,6 +46,9 @@ enum { P_PULSE_MODE, P_MAX_V, P_HLMT, P_LIMITSTOP, P_NHOME, P_HOME_EDGE, P_ENCOD
        P_PULSE, P_HV, P_HOME_LIMIT, P_HOME_MODE, P_OUT, P_COMPARE, P_PRESET, P_COUNT };
 static int64_t par[P_COUNT][4];
 
+static int64_t vpar[8];                   /* vector set-up values of job 8 */
+static uint16_t frnet[16], frnet_written; /* FRNET DO groups, wired back to the DI groups */
+static uint8_t frnet_event;
 static uint8_t emg, int_off, intf[256];   /* emergency stop; DISABLE_INT; axes per interrupt factor */
 static uint8_t run;                       /* the open continuous run (job 16), 0 when none */
 static uint8_t bvar[128];
@@ -83,6 +86,12 @@ static int chk_axis(void *s, uint8_t cardNo, uint8_t axis, int single)
     int r = chk(s, cardNo);
     if (r) return r;
     return axis < 1 || axis > 15 || (single && (axis & (axis - 1))) ? PAR_ERROR : SUCCESS;
+}
+
+/* a call of jobs 8 or 12-20 that changes the module; axis < 0: the call names none */
+static int chk_change(void *s, uint8_t cardNo, int axis)
+{
+    return axis < 0 ? chk(s, cardNo) : chk_axis(s, cardNo, (uint8_t)axis, 0);
 }
 
 /* four dotted numbers 0-255, nothing else */
@@ -559,5 +568,164 @@ int ETM_GET_USER_RINT(void *s, uint8_t cardNo, uint8_t nINT, uint8_t *pAxis)
     *pAxis = 0;
     for (i = 0; i < 4; i++)
         EACH(j, ax[i].act) if (ax[j].nint == nINT) *pAxis |= 1 << i;
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- job 8: axis set-up */
+
+static int setup(void *s, uint8_t cardNo, uint8_t axis, int slot, int64_t v)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    EACH(i, axis) par[slot][i] = v;
+    return SUCCESS;
+}
+
+/* a set-up call that keeps one value per axis of its mask */
+#define SETUP(name, slot, value, ...) \
+    int ETM_##name(void *s, uint8_t cardNo, uint8_t axis, ##__VA_ARGS__) { return setup(s, cardNo, axis, slot, value); }
+SETUP(SET_PULSE_MODE, P_PULSE_MODE, nMode, uint8_t nMode)
+SETUP(SET_MAX_V, P_MAX_V, data, uint32_t data)
+SETUP(SET_HLMT, P_HLMT, nFLEdge << 8 | nRLEdge, uint8_t nFLEdge, uint8_t nRLEdge)
+SETUP(LIMITSTOP_MODE, P_LIMITSTOP, nMode, uint8_t nMode)
+SETUP(SET_NHOME, P_NHOME, nNHEdge, uint8_t nNHEdge)
+SETUP(SET_HOME_EDGE, P_HOME_EDGE, nHEdge, uint8_t nHEdge)
+SETUP(SET_ENCODER, P_ENCODER, nMode << 16 | nDivision << 8 | nZEdge, uint8_t nMode, uint8_t nDivision, uint8_t nZEdge)
+SETUP(SERVO_ON, P_SERVO, 1)
+SETUP(SERVO_OFF, P_SERVO, 0)
+SETUP(SET_ALARM, P_ALARM, nMode << 8 | nAEdge, uint8_t nMode, uint8_t nAEdge)
+SETUP(SET_INPOS, P_INPOS, nMode << 8 | nIEdge, uint8_t nMode, uint8_t nIEdge)
+SETUP(SET_FILTER, P_FILTER, FEn << 8 | FLn, uint8_t FEn, uint8_t FLn)
+SETUP(VRING_ENABLE, P_VRING, 1LL << 32 | nVRing, uint32_t nVRing)
+SETUP(VRING_DISABLE, P_VRING, 0)
+SETUP(AVTRI_ENABLE, P_AVTRI, 1)
+SETUP(AVTRI_DISABLE, P_AVTRI, 0)
+SETUP(EXD_MP, P_EXD, 1LL << 32 | data, uint32_t data)
+SETUP(EXD_FP, P_EXD, 2LL << 32 | data, uint32_t data)
+SETUP(EXD_CP, P_EXD, 3LL << 32 | data, uint32_t data)
+SETUP(EXD_DISABLE, P_EXD, 0)
+SETUP(NORMAL_SPEED, P_NORMAL_SPEED, nMode, uint8_t nMode)
+SETUP(SET_SV, P_SV, data, uint32_t data)
+SETUP(SET_V, P_V, data, uint32_t data)
+SETUP(SET_A, P_A, data, uint32_t data)
+SETUP(SET_D, P_D, data, uint32_t data)
+SETUP(SET_K, P_K, data, uint32_t data)
+SETUP(SET_L, P_L, data, uint32_t data)
+SETUP(SET_AO, P_AO, data, int32_t data)
+SETUP(SET_PULSE, P_PULSE, data, uint32_t data)
+SETUP(SET_HV, P_HV, data, int32_t data)
+SETUP(HOME_LIMIT, P_HOME_LIMIT, nType, uint8_t nType)
+SETUP(SET_HOME_MODE, P_HOME_MODE, (int64_t)((uint32_t)nStep1 << 24 | nStep2 << 16 | nStep3 << 8 | nStep4) << 32 | (uint32_t)data,
+      uint8_t nStep1, uint8_t nStep2, uint8_t nStep3, uint8_t nStep4, int32_t data)
+SETUP(SET_OUT, P_OUT, outEdge << 8 | PulseWidth, uint8_t outEdge, uint8_t PulseWidth)
+SETUP(SET_COMPARE, P_COMPARE, (int64_t)(nSELECT << 8 | nTYPE) << 32 | (uint32_t)data, uint8_t nSELECT, uint8_t nTYPE, int32_t data)
+
+int ETM_SET_SLMT(void *s, uint8_t cardNo, uint8_t axis, int32_t dwFL, int32_t dwRL, uint8_t nType)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    EACH(i, axis) ax[i].fl = dwFL, ax[i].rl = dwRL, ax[i].slmt = 1;
+    return SUCCESS;
+}
+
+int ETM_CLEAR_SLMT(void *s, uint8_t cardNo, uint8_t axis)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    EACH(i, axis) ax[i].slmt = 0;
+    return SUCCESS;
+}
+
+/* a set-up call of the assigned axes' vector, which names no axis */
+#define VSETUP(name, slot, T) \
+    int ETM_##name(void *s, uint8_t cardNo, T data) { CHECK(chk_change(s, cardNo, -1)); vpar[slot] = data; return SUCCESS; }
+VSETUP(VECTOR_SPEED, 0, uint8_t)
+VSETUP(SET_VSV, 1, uint32_t)
+VSETUP(SET_VV, 2, uint32_t)
+VSETUP(SET_VA, 3, uint32_t)
+VSETUP(SET_VD, 4, uint32_t)
+VSETUP(SET_VK, 5, uint32_t)
+VSETUP(SET_VL, 6, uint32_t)
+VSETUP(SET_VAO, 7, int32_t)
+
+/* ---------------------------------------------------------------- job 12: FRNET */
+
+/* n groups from g on, within the 16 */
+static int groups_ok(int g, int n) { return g >= 0 && g + n <= 16; }
+
+int ETM_FRNET_READ_SINGLE_DIO(void *s, uint8_t cardNo, int16_t wGroup, uint8_t bChannelNo, uint8_t *pbChannelStatus)
+{
+    CHECK(chk(s, cardNo));
+    if (!groups_ok(wGroup, 1) || bChannelNo > 15) return MB_ILLEGAL_DATA_ADDRESS;
+    *pbChannelStatus = frnet[wGroup] >> bChannelNo & 1;
+    return SUCCESS;
+}
+
+int ETM_FRNET_READ_MULTI_GROUP_DIO(void *s, uint8_t cardNo, int16_t wStartGroup, uint8_t bGroupQty, uint16_t *pwInputBuffer,
+                                   uint8_t bBufferSize)
+{
+    CHECK(chk(s, cardNo));
+    if (bGroupQty > bBufferSize) return PAR_ERROR;
+    if (!groups_ok(wStartGroup, bGroupQty)) return MB_ILLEGAL_DATA_ADDRESS;
+    memcpy(pwInputBuffer, frnet + wStartGroup, bGroupQty * sizeof *frnet);
+    return SUCCESS;
+}
+
+int ETM_FRNET_READ_GROUP_DIO(void *s, uint8_t cardNo, int16_t wGroup, uint16_t *pwGroupStatus)
+{
+    return ETM_FRNET_READ_MULTI_GROUP_DIO(s, cardNo, wGroup, 1, pwGroupStatus, 1);
+}
+
+int ETM_FRNET_READ_GROUP_DI(void *s, uint8_t cardNo, int16_t wGroup, uint16_t *pwGroupStatus)
+{
+    return ETM_FRNET_READ_MULTI_GROUP_DIO(s, cardNo, wGroup, 1, pwGroupStatus, 1);
+}
+
+int ETM_FRNET_SCAN_DI_MODULE(void *s, uint8_t cardNo, uint16_t *wDIModules)
+{
+    CHECK(chk(s, cardNo));
+    *wDIModules = frnet_written;
+    return SUCCESS;
+}
+
+int ETM_FRNET_WRITE_SINGLE_DO(void *s, uint8_t cardNo, uint8_t wGroup, int32_t dwChannelNo, uint8_t bOutput)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    if (!groups_ok(wGroup, 1) || dwChannelNo < 0 || dwChannelNo > 15) return MB_ILLEGAL_DATA_ADDRESS;
+    frnet[wGroup] = (uint16_t)(bOutput ? frnet[wGroup] | 1 << dwChannelNo : frnet[wGroup] & ~(1 << dwChannelNo));
+    frnet_written |= 1 << wGroup;
+    return SUCCESS;
+}
+
+int ETM_FRNET_WRITE_MULTI_GROUP_DO(void *s, uint8_t cardNo, int16_t wStartGroup, uint8_t bGroupQty, const uint16_t *pwOutBuffer,
+                                   uint8_t bBufferSize)
+{
+    int g;
+    CHECK(chk_change(s, cardNo, -1));
+    if (bGroupQty > bBufferSize) return PAR_ERROR;
+    if (!groups_ok(wStartGroup, bGroupQty)) return MB_ILLEGAL_DATA_ADDRESS;
+    for (g = 0; g < bGroupQty; g++) frnet[wStartGroup + g] = pwOutBuffer[g];
+    frnet_written |= (uint16_t)(((1 << bGroupQty) - 1) << wStartGroup);
+    return SUCCESS;
+}
+
+int ETM_FRNET_WRITE_GROUP_DO(void *s, uint8_t cardNo, uint8_t wGroup, int32_t dwData)
+{
+    uint16_t w = (uint16_t)dwData;
+    return ETM_FRNET_WRITE_MULTI_GROUP_DO(s, cardNo, wGroup, 1, &w, 1);
+}
+
+int ETM_SET_FRNET_TRIGGER_EVENT(void *s, uint8_t cardNo, uint8_t bEnableDisable)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    if (bEnableDisable > 1) return PAR_ERROR;
+    frnet_event = bEnableDisable;
+    return SUCCESS;
+}
+
+int ETM_GET_FRNET_TRIGGER_EVENT_SETTING(void *s, uint8_t cardNo, uint8_t *pbEnableDisable)
+{
+    CHECK(chk(s, cardNo));
+    *pbEnableDisable = frnet_event;
     return SUCCESS;
 }
