@@ -2195,11 +2195,11 @@ namespace ET_M8194H_NET_API
             byte nType, Int32 Position);
 
         /// <summary>
-        /// The array is passed by reference in both directions, and Param_Len gives its length.
+        /// The array itself is passed, in both directions, and Param_Len gives the count of its bytes.
         /// </summary>
         [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_LINE_SCAN_OFFSET2")]
         public static extern ETM_RETURN LINE_SCAN_OFFSET2(EtmHandle s, byte cardNo,
-            UInt32 Start, UInt16 Param_Len, [In, Out] ref Byte[] Offset);
+            UInt32 Start, UInt16 Param_Len, [In, Out] Byte[] Offset);
 
         /// <summary>
         /// Reads the scan-done state through an out byte.

@@ -35,6 +35,7 @@ typedef struct {
     int32_t fl, rl;               /* software limits, while slmt */
     uint16_t err, home;
     uint8_t stop, hold, slmt;
+    int32_t pitch;                /* LINE_SCAN's pitch, 0 when none */
     uint8_t act;                  /* as a trigger axis: the activation axes, 0 when none */
     uint8_t on_latch, on_preset, nint;   /* as an activation axis: its action */
 } axis_t;
@@ -50,7 +51,13 @@ static int64_t vpar[8];                   /* vector set-up values of job 8 */
 static uint16_t frnet[16], frnet_written; /* FRNET DO groups, wired back to the DI groups */
 static uint8_t frnet_event;
 static uint8_t emg, int_off, intf[256];   /* emergency stop; DISABLE_INT; axes per interrupt factor */
+enum { RUN_2D = 1, RUN_3D, RUN_MIX, RUN_RATIO };
 static uint8_t run;                       /* the open continuous run (job 16), 0 when none */
+static int vax[3], nvax;                  /* the assigned axes, nvax 0 before any */
+static uint8_t ratio_cmx, ratio_cdv = 1;
+static uint8_t scan_done, scan_off[256];  /* line scan */
+static uint32_t scan_start;
+static uint16_t scan_len;
 static uint8_t bvar[128];
 static int32_t var[520], md_l[256];
 static float md_f[256];
@@ -92,6 +99,13 @@ static int chk_axis(void *s, uint8_t cardNo, uint8_t axis, int single)
 static int chk_change(void *s, uint8_t cardNo, int axis)
 {
     return axis < 0 ? chk(s, cardNo) : chk_axis(s, cardNo, (uint8_t)axis, 0);
+}
+
+/* a move of jobs 13-17: none while an emergency stop holds */
+static int chk_move(void *s, uint8_t cardNo, int axis)
+{
+    CHECK(chk_change(s, cardNo, axis));
+    return emg ? MB_ILLEGAL_FUNCTION_CODE : SUCCESS;
 }
 
 /* four dotted numbers 0-255, nothing else */
@@ -727,5 +741,255 @@ int ETM_GET_FRNET_TRIGGER_EVENT_SETTING(void *s, uint8_t cardNo, uint8_t *pbEnab
 {
     CHECK(chk(s, cardNo));
     *pbEnableDisable = frnet_event;
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- job 13: single-axis motion */
+
+/* every move goes through here: it ends at once, cut at a software limit */
+static void move(int i, int64_t d)
+{
+    axis_t *a = &ax[i];
+    int64_t t = a->lp + d;
+    if (a->slmt && t > a->fl) d = a->fl - a->lp, a->err = 1;
+    else if (a->slmt && t < a->rl) d = a->rl - a->lp, a->err = 2;
+    a->lp += (int32_t)d;
+    a->ep += (int32_t)d;
+    a->abs += (int32_t)d;
+}
+
+int ETM_FIXED_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
+{
+    int i;
+    CHECK(chk_move(s, cardNo, axis));
+    EACH(i, axis) move(i, data);
+    return SUCCESS;
+}
+
+int ETM_ABS_FIXED_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
+{
+    int i;
+    CHECK(chk_move(s, cardNo, axis));
+    EACH(i, axis) move(i, (int64_t)data - ax[i].lp);
+    return SUCCESS;
+}
+
+int ETM_CONTINUE_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
+{
+    int i;
+    CHECK(chk_move(s, cardNo, axis));
+    EACH(i, axis) ax[i].speed = data, ax[i].hold = 0;
+    return SUCCESS;
+}
+
+int ETM_CHANGE_VEL_ON_FLY(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
+{
+    int i;
+    CHECK(chk_move(s, cardNo, axis));
+    EACH(i, axis) if (!driving(i)) return MB_ILLEGAL_FUNCTION_CODE;
+    EACH(i, axis) ax[i].speed = data;
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- job 14: homing */
+
+int ETM_HOME_START(void *s, uint8_t cardNo, uint8_t axis)
+{
+    int i;
+    CHECK(chk_move(s, cardNo, axis));
+    EACH(i, axis) ax[i].lp = ax[i].ep = ax[i].abs = 0, ax[i].home = 1;
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- jobs 15, 16: interpolation, continuous paths */
+
+/* a1, a2 (and a3 when given or needed): single, distinct axis bits; their indexes go to v.
+   Returns how many, 0 when they are not such. */
+static int pick_axes(uint8_t a1, uint8_t a2, uint8_t a3, int need3, int *v)
+{
+    uint8_t a[3] = { a1, a2, a3 }, all = 0;
+    int n = a3 || need3 ? 3 : 2, k;
+    for (k = 0; k < n; k++) {
+        if (a[k] < 1 || a[k] > 15 || (a[k] & (a[k] - 1)) || (all & a[k])) return 0;
+        all |= a[k];
+        v[k] = __builtin_ctz(a[k]);
+    }
+    return n;
+}
+
+/* assigns the axes and leaves kind as the open run */
+static int assign(void *s, uint8_t cardNo, uint8_t a1, uint8_t a2, uint8_t a3, int need3, int kind)
+{
+    int v[3], n;
+    CHECK(chk_change(s, cardNo, -1));
+    if (!(n = pick_axes(a1, a2, a3, need3, v))) return PAR_ERROR;
+    memcpy(vax, v, sizeof v);
+    nvax = n;
+    run = (uint8_t)kind;
+    return SUCCESS;
+}
+
+int ETM_AXIS_ASSIGN(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint8_t axis3)
+{
+    return assign(s, cardNo, axis1, axis2, axis3, 0, run);
+}
+
+/* moves the first n assigned axes, by p or (absolute) to p; kind: the run a segment needs, 0 for none */
+static int go(void *s, uint8_t cardNo, int kind, int n, const int32_t *p, int absolute)
+{
+    int k;
+    CHECK(chk_move(s, cardNo, -1));
+    if (!nvax || n > nvax || (kind && run != kind)) return MB_ILLEGAL_FUNCTION_CODE;
+    for (k = 0; k < n; k++) move(vax[k], absolute ? (int64_t)p[k] - ax[vax[k]].lp : p[k]);
+    return SUCCESS;
+}
+
+#define UNPAREN(...) __VA_ARGS__
+/* an interpolation or segment call: the assigned axes go by (or to) the values listed after params */
+#define INTP(name, kind, absolute, params, ...)                                    \
+    int ETM_##name(void *s, uint8_t cardNo, UNPAREN params)                        \
+    {                                                                              \
+        int32_t p[] = { __VA_ARGS__ };                                             \
+        return go(s, cardNo, kind, (int)(sizeof p / sizeof *p), p, absolute);      \
+    }
+INTP(LINE_2D, 0, 0, (int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(LINE_3D, 0, 0, (int32_t fp1, int32_t fp2, int32_t fp3), fp1, fp2, fp3)
+INTP(ARC_CW, 0, 0, (int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(ARC_CCW, 0, 0, (int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(CIRCLE_CW, 0, 0, (int32_t cp1, int32_t cp2))
+INTP(CIRCLE_CCW, 0, 0, (int32_t cp1, int32_t cp2))
+INTP(ABS_LINE_2D, 0, 1, (int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(ABS_LINE_3D, 0, 1, (int32_t fp1, int32_t fp2, int32_t fp3), fp1, fp2, fp3)
+INTP(ABS_ARC_CW, 0, 1, (int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(ABS_ARC_CCW, 0, 1, (int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(LINE_2D_CONTINUE, RUN_2D, 0, (uint8_t nType, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(ABS_LINE_2D_CONTINUE, RUN_2D, 1, (uint8_t nType, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(LINE_3D_CONTINUE, RUN_3D, 0, (uint8_t nType, int32_t fp1, int32_t fp2, int32_t fp3), fp1, fp2, fp3)
+INTP(ABS_LINE_3D_CONTINUE, RUN_3D, 1, (uint8_t nType, int32_t fp1, int32_t fp2, int32_t fp3), fp1, fp2, fp3)
+INTP(MIX_2D_CONTINUE, RUN_MIX, 0, (uint8_t nAcc, uint8_t nType, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(ABS_MIX_2D_CONTINUE, RUN_MIX, 1, (uint8_t nAcc, uint8_t nType, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2), fp1, fp2)
+INTP(RATIO_2D, RUN_RATIO, 0, (uint8_t nType, int32_t data, uint8_t nDir),
+     nDir ? -data : data, (int32_t)((int64_t)(nDir ? -data : data) * ratio_cmx / ratio_cdv))
+
+int ETM_LINE_2D_INITIAL(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint32_t VSV, uint32_t VV, uint32_t VA)
+{
+    return assign(s, cardNo, axis1, axis2, 0, 0, RUN_2D);
+}
+
+int ETM_LINE_3D_INITIAL(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint8_t axis3, uint32_t VSV, uint32_t VV, uint32_t VA)
+{
+    return assign(s, cardNo, axis1, axis2, axis3, 1, RUN_3D);
+}
+
+int ETM_MIX_2D_INITIAL(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint8_t nAcc, uint32_t VSV, uint32_t VV, uint32_t VA)
+{
+    return assign(s, cardNo, axis1, axis2, 0, 0, RUN_MIX);
+}
+
+int ETM_CONTINUE_INTP(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint8_t axis3, uint8_t nAcc, uint32_t VSV,
+                      uint32_t VV, uint32_t VA, uint32_t VD)
+{
+    return assign(s, cardNo, axis1, axis2, axis3, 1, RUN_3D);
+}
+
+int ETM_RATIO_INITIAL(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint32_t SV, uint32_t V, uint32_t A, uint8_t CMX,
+                      uint8_t CDV)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    if (!CDV) return PAR_ERROR;
+    CHECK(assign(s, cardNo, axis1, axis2, 0, 0, RUN_RATIO));
+    ratio_cmx = CMX;
+    ratio_cdv = CDV;
+    return SUCCESS;
+}
+
+int ETM_HELIX_3D(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint8_t axis3, uint8_t nDir, int32_t VV, int32_t cp1,
+                 int32_t cp2, int32_t cycle, int32_t pitch)
+{
+    int v[3];
+    CHECK(chk_move(s, cardNo, -1));
+    if (pitch <= 0 || !pick_axes(axis1, axis2, axis3, 1, v)) return PAR_ERROR;
+    move(v[2], (int64_t)cycle * pitch);
+    return SUCCESS;
+}
+
+int ETM_RECTANGLE(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint8_t nAcc, uint8_t Sp, uint8_t nDir, int32_t Lp,
+                  int32_t Wp, int32_t Rp, uint32_t RSV, uint32_t RV, uint32_t RA, uint32_t RD)
+{
+    int v[3];
+    CHECK(chk_move(s, cardNo, -1));
+    return Lp <= 0 || Wp <= 0 || !pick_axes(axis1, axis2, 0, 0, v) ? PAR_ERROR : SUCCESS;
+}
+
+/* ---------------------------------------------------------------- job 17: line scan */
+
+int ETM_LINE_SCAN(void *s, uint8_t cardNo, uint8_t axis, uint8_t nType, uint8_t outEdge, uint8_t PulseWidth, int32_t Pitch)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    if (Pitch <= 0) return PAR_ERROR;
+    EACH(i, axis) ax[i].pitch = Pitch;
+    scan_done = 0;
+    return SUCCESS;
+}
+
+int ETM_LINE_SCAN_OFFSET2(void *s, uint8_t cardNo, uint32_t Start, uint16_t Param_Len, const uint8_t *Offset)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    if (!Param_Len || Param_Len > sizeof scan_off) return PAR_ERROR;
+    memcpy(scan_off, Offset, Param_Len);
+    scan_start = Start;
+    scan_len = Param_Len;
+    return SUCCESS;
+}
+
+int ETM_LINE_SCAN_START(void *s, uint8_t cardNo, uint8_t axis, uint8_t nType, int32_t Position)
+{
+    int i;
+    CHECK(chk_move(s, cardNo, axis));
+    EACH(i, axis) if (!ax[i].pitch) return MB_ILLEGAL_FUNCTION_CODE;
+    EACH(i, axis) move(i, (int64_t)Position - ax[i].lp);
+    scan_done = 1;
+    return SUCCESS;
+}
+
+int ETM_GET_LINE_SCAN_DONE(void *s, uint8_t cardNo, uint8_t *LScanState)
+{
+    CHECK(chk(s, cardNo));
+    *LScanState = scan_done;
+    return SUCCESS;
+}
+
+/* ---------------------------------------------------------------- job 20: stops */
+
+/* ends the drives of the axes in mask, leaving status as their stop status */
+static int stop(void *s, uint8_t cardNo, int axis, int status)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    EACH(i, axis) ax[i].speed = ax[i].hold = 0, ax[i].stop = (uint8_t)status;
+    return SUCCESS;
+}
+
+int ETM_STOP_SUDDENLY(void *s, uint8_t cardNo, uint8_t axis) { return stop(s, cardNo, axis, 2); }
+
+int ETM_EMERGENCY_STOP(void *s, uint8_t cardNo, uint8_t stopType)
+{
+    CHECK(stop(s, cardNo, 15, 2));
+    emg = 1;
+    return SUCCESS;
+}
+
+int ETM_CLEAR_EMERGENCY_STOP(void *s, uint8_t cardNo)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    emg = 0;
+    return SUCCESS;
+}
+
+int ETM_INTP_END(void *s, uint8_t cardNo, uint8_t nType)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    run = 0;
     return SUCCESS;
 }
