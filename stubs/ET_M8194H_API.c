@@ -44,7 +44,7 @@ static axis_t ax[4];
 /* values kept per axis by the set-up calls of job 8 */
 enum { P_PULSE_MODE, P_MAX_V, P_HLMT, P_LIMITSTOP, P_NHOME, P_HOME_EDGE, P_ENCODER, P_SERVO, P_ALARM,
        P_INPOS, P_FILTER, P_VRING, P_AVTRI, P_EXD, P_NORMAL_SPEED, P_SV, P_V, P_A, P_D, P_K, P_L, P_AO,
-       P_PULSE, P_HV, P_HOME_LIMIT, P_HOME_MODE, P_OUT, P_COMPARE, P_PRESET, P_COUNT };
+       P_PULSE, P_HV, P_HOME_LIMIT, P_HOME_MODE, P_OUT, P_COMPARE, P_PRESET, P_SYNC, P_COUNT };
 static int64_t par[P_COUNT][4];
 
 static int64_t vpar[8];                   /* vector set-up values of job 8 */
@@ -506,6 +506,7 @@ GET_AXIS(GET_DI_SIGNAL_ALL, uint16_t, di(i))
 GET_AXIS(GET_HOME_SEARCH_STATE, uint16_t, ax[i].home)
 GET_AXIS(GET_ERROR_CODE, uint16_t, ax[i].err)
 GET_AXIS(GET_STOP_STATUS, uint8_t, ax[i].stop)
+GET_AXIS(GET_LATCH, int32_t, ax[i].latch)
 
 typedef struct { int32_t LP, EP; uint32_t CV, CA; uint16_t AxisDi, ErrorCode; uint8_t MacroState, EmgState; } MOTION_STATUS;
 typedef struct { int32_t LP, EP; uint16_t AxisDi, ErrorCode; uint8_t MacroState, EmgState; } MOTION_POSITION;
@@ -746,16 +747,21 @@ int ETM_GET_FRNET_TRIGGER_EVENT_SETTING(void *s, uint8_t cardNo, uint8_t *pbEnab
 
 /* ---------------------------------------------------------------- job 13: single-axis motion */
 
-/* every move goes through here: it ends at once, cut at a software limit */
+/* every move goes through here: it ends at once, cut at a software limit, and fires the axis's trigger */
 static void move(int i, int64_t d)
 {
     axis_t *a = &ax[i];
     int64_t t = a->lp + d;
+    int j;
     if (a->slmt && t > a->fl) d = a->fl - a->lp, a->err = 1;
     else if (a->slmt && t < a->rl) d = a->rl - a->lp, a->err = 2;
     a->lp += (int32_t)d;
     a->ep += (int32_t)d;
     a->abs += (int32_t)d;
+    EACH(j, a->act) {
+        if (ax[j].on_latch) ax[j].latch = ax[j].lp;
+        if (ax[j].on_preset) ax[j].lp = (int32_t)par[P_PRESET][j];
+    }
 }
 
 int ETM_FIXED_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
@@ -960,18 +966,141 @@ int ETM_GET_LINE_SCAN_DONE(void *s, uint8_t cardNo, uint8_t *LScanState)
     return SUCCESS;
 }
 
+/* ---------------------------------------------------------------- jobs 18, 19: triggers, compare and interrupts */
+
+SETUP(SET_ACTIVATION_FACTORS, P_SYNC, nSYNC, int32_t nSYNC)
+SETUP(SET_PRESET, P_PRESET, data, int32_t data)
+
+/* the action of the activation axes, run when a move of their trigger axis ends */
+static int set_action(void *s, uint8_t cardNo, uint8_t activationAxis, uint8_t nLATCH, uint8_t nPRESET, uint8_t nINT)
+{
+    int j;
+    CHECK(chk_change(s, cardNo, activationAxis));
+    EACH(j, activationAxis) ax[j].on_latch = nLATCH != 0, ax[j].on_preset = nPRESET != 0, ax[j].nint = nINT;
+    return SUCCESS;
+}
+
+int ETM_SET_ACTIVATION_AXIS(void *s, uint8_t cardNo, uint8_t triggerAxis, uint8_t activationAxis)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, triggerAxis));
+    CHECK(chk_change(s, cardNo, activationAxis));
+    EACH(i, triggerAxis) ax[i].act = activationAxis;
+    return SUCCESS;
+}
+
+int ETM_SET_ACTION(void *s, uint8_t cardNo, uint8_t activationAxis, uint8_t nDRV, uint8_t nLATCH, uint8_t nPRESET, uint8_t nOUT,
+                   uint8_t nINT, uint8_t isrNoX, uint8_t isrNoY, uint8_t isrNoZ, uint8_t isrNoU)
+{
+    return set_action(s, cardNo, activationAxis, nLATCH, nPRESET, nINT);
+}
+
+int ETM_SYNC_ACTION(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint32_t nSYNC, uint8_t nDRV, uint8_t nLATCH,
+                    uint8_t nPRESET, uint8_t nOUT, uint8_t nINT, uint8_t isrNoX, uint8_t isrNoY, uint8_t isrNoZ, uint8_t isrNoU)
+{
+    CHECK(ETM_SET_ACTIVATION_AXIS(s, cardNo, axis1, axis2));
+    ETM_SET_ACTIVATION_FACTORS(s, cardNo, axis1, (int32_t)nSYNC);
+    return set_action(s, cardNo, axis2, nLATCH, nPRESET, nINT);
+}
+
+int ETM_CLEAR_SYNC_ACTION(void *s, uint8_t cardNo, uint8_t triggerAxis)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, triggerAxis));
+    EACH(i, triggerAxis) ax[i].act = 0;
+    return SUCCESS;
+}
+
+int ETM_ENABLE_INT(void *s, uint8_t cardNo)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    int_off = 0;
+    return SUCCESS;
+}
+
+int ETM_DISABLE_INT(void *s, uint8_t cardNo)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    int_off = 1;
+    return SUCCESS;
+}
+
+int ETM_INTFACTOR_ENABLE(void *s, uint8_t cardNo, uint8_t axis, uint8_t nINT, uint8_t isrNo)
+{
+    CHECK(chk_change(s, cardNo, axis));
+    intf[nINT] |= axis;
+    return SUCCESS;
+}
+
+int ETM_INTFACTOR_DISABLE(void *s, uint8_t cardNo, uint8_t axis, uint8_t nINT)
+{
+    CHECK(chk_change(s, cardNo, axis));
+    intf[nINT] &= (uint8_t)~axis;
+    return SUCCESS;
+}
+
 /* ---------------------------------------------------------------- job 20: stops */
 
-/* ends the drives of the axes in mask, leaving status as their stop status */
+static int assigned_axes(void)
+{
+    int k, m = 0;
+    for (k = 0; k < nvax; k++) m |= 1 << vax[k];
+    return m;
+}
+
+/* sets the stop status of the axes in axis (< 0: the assigned axes); a stop (status > 0) ends their drives */
 static int stop(void *s, uint8_t cardNo, int axis, int status)
 {
     int i;
     CHECK(chk_change(s, cardNo, axis));
-    EACH(i, axis) ax[i].speed = ax[i].hold = 0, ax[i].stop = (uint8_t)status;
+    EACH(i, axis < 0 ? assigned_axes() : axis) {
+        ax[i].stop = (uint8_t)status;
+        if (status) ax[i].speed = ax[i].hold = 0;
+    }
     return SUCCESS;
 }
 
+int ETM_STOP_SLOWLY(void *s, uint8_t cardNo, uint8_t axis) { return stop(s, cardNo, axis, 1); }
+
 int ETM_STOP_SUDDENLY(void *s, uint8_t cardNo, uint8_t axis) { return stop(s, cardNo, axis, 2); }
+
+int ETM_VSTOP_SLOWLY(void *s, uint8_t cardNo) { return stop(s, cardNo, -1, 1); }
+
+int ETM_VSTOP_SUDDENLY(void *s, uint8_t cardNo) { return stop(s, cardNo, -1, 2); }
+
+int ETM_CLEAR_VSTOP(void *s, uint8_t cardNo) { return stop(s, cardNo, -1, 0); }
+
+int ETM_CLEAR_STOP(void *s, uint8_t cardNo, uint8_t axis)
+{
+    int i;
+    CHECK(stop(s, cardNo, axis, 0));
+    EACH(i, axis) ax[i].err = 0;
+    return SUCCESS;
+}
+
+int ETM_DRV_HOLD(void *s, uint8_t cardNo, uint8_t axis)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    EACH(i, axis) ax[i].hold = ax[i].speed != 0;
+    return SUCCESS;
+}
+
+int ETM_DRV_START(void *s, uint8_t cardNo, uint8_t axis)
+{
+    int i;
+    CHECK(chk_change(s, cardNo, axis));
+    EACH(i, axis) ax[i].hold = 0;
+    return SUCCESS;
+}
+
+int ETM_STOP_WAIT(void *s, uint8_t cardNo, uint8_t axis)
+{
+    int i;
+    CHECK(chk_axis(s, cardNo, axis, 0));
+    EACH(i, axis) if (driving(i)) return TIME_OUT;
+    return SUCCESS;
+}
 
 int ETM_EMERGENCY_STOP(void *s, uint8_t cardNo, uint8_t stopType)
 {
