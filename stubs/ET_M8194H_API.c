@@ -101,6 +101,14 @@ static int chk_change(void *s, uint8_t cardNo, int axis)
     return axis < 0 ? chk(s, cardNo) : chk_axis(s, cardNo, (uint8_t)axis, 0);
 }
 
+/* a call of jobs 16-20 that only sets one of the card's flags */
+static int set_flag(void *s, uint8_t cardNo, uint8_t *flag, uint8_t v)
+{
+    CHECK(chk_change(s, cardNo, -1));
+    *flag = v;
+    return SUCCESS;
+}
+
 /* a move of jobs 13-17: none while an emergency stop holds */
 static int chk_move(void *s, uint8_t cardNo, int axis)
 {
@@ -1011,19 +1019,9 @@ int ETM_CLEAR_SYNC_ACTION(void *s, uint8_t cardNo, uint8_t triggerAxis)
     return SUCCESS;
 }
 
-int ETM_ENABLE_INT(void *s, uint8_t cardNo)
-{
-    CHECK(chk_change(s, cardNo, -1));
-    int_off = 0;
-    return SUCCESS;
-}
+int ETM_ENABLE_INT(void *s, uint8_t cardNo) { return set_flag(s, cardNo, &int_off, 0); }
 
-int ETM_DISABLE_INT(void *s, uint8_t cardNo)
-{
-    CHECK(chk_change(s, cardNo, -1));
-    int_off = 1;
-    return SUCCESS;
-}
+int ETM_DISABLE_INT(void *s, uint8_t cardNo) { return set_flag(s, cardNo, &int_off, 1); }
 
 int ETM_INTFACTOR_ENABLE(void *s, uint8_t cardNo, uint8_t axis, uint8_t nINT, uint8_t isrNo)
 {
@@ -1109,16 +1107,6 @@ int ETM_EMERGENCY_STOP(void *s, uint8_t cardNo, uint8_t stopType)
     return SUCCESS;
 }
 
-int ETM_CLEAR_EMERGENCY_STOP(void *s, uint8_t cardNo)
-{
-    CHECK(chk_change(s, cardNo, -1));
-    emg = 0;
-    return SUCCESS;
-}
+int ETM_CLEAR_EMERGENCY_STOP(void *s, uint8_t cardNo) { return set_flag(s, cardNo, &emg, 0); }
 
-int ETM_INTP_END(void *s, uint8_t cardNo, uint8_t nType)
-{
-    CHECK(chk_change(s, cardNo, -1));
-    run = 0;
-    return SUCCESS;
-}
+int ETM_INTP_END(void *s, uint8_t cardNo, uint8_t nType) { return set_flag(s, cardNo, &run, 0); }

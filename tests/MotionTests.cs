@@ -6,12 +6,6 @@ namespace ET_M8194H_NET_API.Tests
 {
     public class MotionTests : ModuleTest
     {
-        public MotionTests()
-        {
-            ETM.LOAD_INITIAL(s, 0);
-            ETM.RESET_CARD(s, 0);
-        }
-
         private int[] Lp()
         {
             int x, y, z, u;

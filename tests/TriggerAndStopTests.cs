@@ -6,12 +6,6 @@ namespace ET_M8194H_NET_API.Tests
 {
     public class TriggerAndStopTests : ModuleTest
     {
-        public TriggerAndStopTests()
-        {
-            ETM.LOAD_INITIAL(s, 0);
-            ETM.RESET_CARD(s, 0);
-        }
-
         [Fact]
         public void Job18_TriggersLatchAndPreset()
         {
