@@ -11,7 +11,10 @@ enum { SUCCESS = 0, MB_ILLEGAL_FUNCTION_CODE = 1, MB_ILLEGAL_DATA_ADDRESS = 2, M
        WRONG_CARD_NO = 11, PAR_ERROR = -3, TIME_OUT = -5, INVALID_HANDLE = -6 };
 enum { ETM_DISCONNECTED = 0, ETM_CONNECTED = 1 };
 
-enum { i8094H_READY = 0, i8094H_MACRO_DOWNLOAD = 3 };
+enum { ETM_MP_DOWNLOAD = 1, ETM_ISR_DOWNLOAD = 2 };
+enum { i8094H_READY = 0, i8094H_MACRO_DOWNLOAD = 3, i8094H_MP_EXECUTION = 5, i8094H_ISR_EXECUTION = 7 };
+enum { ERR_EXCEED_MP_MEMORY = 3, ERR_MP_INSIDE_ISR = 4, ERR_ISR_INSIDE_MP = 5, ERR_RTC_INSIDE_MP_OR_ISR = 6,
+       ERR_MP_OR_ISR_AS_RTC = 7 };
 
 #define MAX_CONN 16
 #define MODULE_ID 0x8194
@@ -68,6 +71,8 @@ static MP_DOWNLOAD_INFO dl;               /* the last download */
 static uint8_t recording;                 /* ETM_MP_DOWNLOAD / ETM_ISR_DOWNLOAD, 0 when not */
 static uint8_t running_state;             /* i8094H_MP_EXECUTION / i8094H_ISR_EXECUTION, 0 when none */
 static uint16_t running;                  /* the running program's number */
+static uint8_t kept[2][178];              /* [MP, ISR][number]: kept programs */
+#define MAX_LINES 1000
 
 #define CHECK(expr) do { int r_ = (expr); if (r_) return r_; } while (0)
 
@@ -95,10 +100,19 @@ static int chk_axis(void *s, uint8_t cardNo, uint8_t axis, int single)
     return axis < 1 || axis > 15 || (single && (axis & (axis - 1))) ? PAR_ERROR : SUCCESS;
 }
 
-/* a call of jobs 8 or 12-20 that changes the module; axis < 0: the call names none */
+/* a macro program fault: its ERR_ code is kept in the download status */
+static int fault(int code)
+{
+    dl.wErrCode = (uint16_t)code;
+    return MB_ILLEGAL_FUNCTION_CODE;
+}
+
+/* a call of jobs 8 or 12-20 that changes the module: none while a program is being recorded;
+   axis < 0: the call names none */
 static int chk_change(void *s, uint8_t cardNo, int axis)
 {
-    return axis < 0 ? chk(s, cardNo) : chk_axis(s, cardNo, (uint8_t)axis, 0);
+    CHECK(axis < 0 ? chk(s, cardNo) : chk_axis(s, cardNo, (uint8_t)axis, 0));
+    return recording ? fault(ERR_RTC_INSIDE_MP_OR_ISR) : SUCCESS;
 }
 
 /* a call of jobs 16-20 that only sets one of the card's flags */
@@ -1110,3 +1124,213 @@ int ETM_EMERGENCY_STOP(void *s, uint8_t cardNo, uint8_t stopType)
 int ETM_CLEAR_EMERGENCY_STOP(void *s, uint8_t cardNo) { return set_flag(s, cardNo, &emg, 0); }
 
 int ETM_INTP_END(void *s, uint8_t cardNo, uint8_t nType) { return set_flag(s, cardNo, &run, 0); }
+
+/* ---------------------------------------------------------------- job 21: macro programs */
+
+/* the highest MP or ISR number */
+static int last_no(int kind) { return kind == ETM_MP_DOWNLOAD ? 177 : 20; }
+
+static int create(void *s, uint8_t cardNo, int kind, uint8_t no)
+{
+    CHECK(chk(s, cardNo));
+    if (no < 1 || no > last_no(kind)) return MB_ILLEGAL_DATA_ADDRESS;
+    if (recording && recording != kind) return fault(kind == ETM_MP_DOWNLOAD ? ERR_MP_INSIDE_ISR : ERR_ISR_INSIDE_MP);
+    memset(&dl, 0, sizeof dl);
+    if (kind == ETM_MP_DOWNLOAD) dl.MpNo = no;
+    else dl.IsrNo = no;
+    recording = (uint8_t)kind;
+    return SUCCESS;
+}
+
+int ETM_MP_CREATE(void *s, uint8_t cardNo, uint8_t mp_isr_No) { return create(s, cardNo, ETM_MP_DOWNLOAD, mp_isr_No); }
+
+int ETM_MP_ISR_CREATE(void *s, uint8_t cardNo, uint8_t mp_isr_No) { return create(s, cardNo, ETM_ISR_DOWNLOAD, mp_isr_No); }
+
+static int close_program(void *s, uint8_t cardNo, int kind)
+{
+    CHECK(chk(s, cardNo));
+    if (recording != kind) return fault(ERR_MP_OR_ISR_AS_RTC);
+    kept[kind - 1][kind == ETM_MP_DOWNLOAD ? dl.MpNo : dl.IsrNo] = 1;
+    recording = 0;
+    return SUCCESS;
+}
+
+int ETM_MACRO_MP_CLOSE(void *s, uint8_t cardNo) { return close_program(s, cardNo, ETM_MP_DOWNLOAD); }
+
+int ETM_MACRO_MP_ISR_CLOSE(void *s, uint8_t cardNo) { return close_program(s, cardNo, ETM_ISR_DOWNLOAD); }
+
+/* starts a kept program; the stand-in keeps and reports programs, it does not execute their lines */
+static int call(void *s, uint8_t cardNo, int kind, uint8_t no)
+{
+    CHECK(chk(s, cardNo));
+    if (no < 1 || no > last_no(kind)) return MB_ILLEGAL_DATA_ADDRESS;
+    if (!kept[kind - 1][no]) return MB_ILLEGAL_DATA_VALUE;
+    running = no;
+    running_state = kind == ETM_MP_DOWNLOAD ? i8094H_MP_EXECUTION : i8094H_ISR_EXECUTION;
+    return SUCCESS;
+}
+
+int ETM_MP_CALL(void *s, uint8_t cardNo, uint8_t mpNo) { return call(s, cardNo, ETM_MP_DOWNLOAD, mpNo); }
+
+int ETM_MP_ISR_CALL(void *s, uint8_t cardNo, uint8_t mpNo) { return call(s, cardNo, ETM_ISR_DOWNLOAD, mpNo); }
+
+int ETM_MP_TERMINATE(void *s, uint8_t cardNo)
+{
+    CHECK(chk(s, cardNo));
+    running = running_state = 0;
+    return SUCCESS;
+}
+
+int ETM_GET_RUNNING_MACRO_NO(void *s, uint8_t cardNo, uint16_t *wMacroNo)
+{
+    CHECK(chk(s, cardNo));
+    *wMacroNo = running;
+    return SUCCESS;
+}
+
+int ETM_GET_MP_DOWNLOAD_STATUS(void *s, uint8_t cardNo, MP_DOWNLOAD_INFO *pInfo)
+{
+    CHECK(chk(s, cardNo));
+    *pInfo = dl;
+    return SUCCESS;
+}
+
+/* every recorded MACRO_ call: one more line, wCmd its number */
+static int line(void *s, uint8_t cardNo, int cmd)
+{
+    CHECK(chk(s, cardNo));
+    if (!recording) return fault(ERR_MP_OR_ISR_AS_RTC);
+    if (dl.wLineNo >= MAX_LINES) return fault(ERR_EXCEED_MP_MEMORY);
+    dl.wLineNo++;
+    dl.wCmd = (uint16_t)cmd;
+    return SUCCESS;
+}
+
+/* the MACRO_ entry points, each with its parameters; where two overloads share one, the longer list */
+#define MACRO(name, ...) \
+    int ETM_MACRO_##name(void *s, uint8_t cardNo, ##__VA_ARGS__) { return line(s, cardNo, __COUNTER__ + 1); }
+MACRO(MP_CALL, uint8_t mpNo)
+MACRO(SET_VAR, int32_t varNo, int32_t varNo1)
+MACRO(SET_RVAR, int32_t varNo)
+MACRO(VAR_CALCULATE, int32_t varNo, uint8_t Operator, int32_t varNo1, int32_t varNo2)
+MACRO(FOR, int32_t varNo)
+MACRO(NEXT)
+MACRO(EXIT_FOR)
+MACRO(IF, int32_t varNo, uint16_t Operator, int32_t varNo1)
+MACRO(ELSE)
+MACRO(END_IF)
+MACRO(GOTO, uint8_t lableNo)
+MACRO(LABEL, uint8_t lableNo)
+MACRO(TIMER, int32_t varNo)
+MACRO(STOP_WAIT, uint8_t axis)
+MACRO(SET_RINT)
+MACRO(EXIT_MACRO)
+MACRO(MP_TERMINATE)
+MACRO(SET_PULSE_MODE, uint8_t axis, uint8_t nMode)
+MACRO(SET_MAX_V, uint8_t axis, uint32_t data)
+MACRO(SET_HLMT, uint8_t axis, uint8_t nFLEdge, uint8_t nRLEdge)
+MACRO(LIMITSTOP_MODE, uint8_t axis, uint8_t nMode)
+MACRO(SET_NHOME, uint8_t axis, uint8_t nNHEdge)
+MACRO(SET_HOME_EDGE, uint8_t axis, uint8_t nHEdge)
+MACRO(SET_SLMT, uint8_t axis, int32_t dwFL, int32_t dwRL, uint8_t nType)
+MACRO(CLEAR_SLMT, uint8_t axis)
+MACRO(SET_ENCODER, uint8_t axis, uint8_t nMode, uint8_t nDivision, uint8_t nZEdge)
+MACRO(SERVO_ON, uint8_t axis)
+MACRO(SERVO_OFF, uint8_t axis)
+MACRO(SET_ALARM, uint8_t axis, uint8_t nMode, uint8_t nAEdge)
+MACRO(SET_INPOS, uint8_t axis, uint8_t nMode, uint8_t nIEdge)
+MACRO(SET_FILTER, uint8_t axis, uint8_t FEn, uint8_t FLn)
+MACRO(VRING_ENABLE, uint8_t axis, uint32_t nVRing)
+MACRO(VRING_DISABLE, uint8_t axis)
+MACRO(AVTRI_ENABLE, uint8_t axis)
+MACRO(AVTRI_DISABLE, uint8_t axis)
+MACRO(SET_LP, uint8_t axis, int32_t ldata)
+MACRO(GET_LP, uint8_t axis)
+MACRO(SET_EP, uint8_t axis, int32_t ldata)
+MACRO(GET_EP, uint8_t axis)
+MACRO(ABS_SET_POSITION, uint8_t singleAxis, int32_t lSetAbsPos)
+MACRO(ABS_GET_POSITION, uint8_t singleAxis)
+MACRO(GET_DI, uint8_t axis, uint8_t nType)
+MACRO(GET_DI_ALL, uint8_t axis)
+MACRO(GET_ERROR, uint8_t axis, uint8_t bInputSignal)
+MACRO(GET_DI_SIGNAL_ALL, uint8_t axis)
+MACRO(GET_HOME_SEARCH_STATE, uint8_t axis)
+MACRO(GET_ERROR_CODE, uint8_t axis)
+MACRO(FRNET_IN, uint8_t wGroup)
+MACRO(FRNET_OUT, uint8_t wGroup, uint32_t data)
+MACRO(FRNET_READ, uint8_t bGroup, uint32_t dwChannel)
+MACRO(FRNET_WRITE, uint8_t bDoGroup, uint32_t dwChannel, uint32_t dwDoOutput)
+MACRO(FRNET_WAIT, uint8_t bDiGroup, uint32_t dwChannel, uint32_t dwDiInput, uint32_t dwTimeout)
+MACRO(SET_HV, uint8_t axis, uint32_t data)
+MACRO(HOME_LIMIT, uint8_t axis, uint8_t nType)
+MACRO(SET_HOME_MODE, uint8_t axis, uint8_t nStep1, uint8_t nStep2, uint8_t nStep3, uint8_t nStep4, uint32_t data)
+MACRO(HOME_START, uint8_t axis)
+MACRO(NORMAL_SPEED, uint8_t axis, uint8_t nMode)
+MACRO(SET_SV, uint8_t axis, uint32_t data)
+MACRO(SET_V, uint8_t axis, uint32_t data)
+MACRO(SET_A, uint8_t axis, uint32_t data)
+MACRO(SET_D, uint8_t axis, uint32_t data)
+MACRO(SET_K, uint8_t axis, uint32_t data)
+MACRO(SET_L, uint8_t axis, uint32_t data)
+MACRO(SET_AO, uint8_t axis, int32_t data)
+MACRO(FIXED_MOVE, uint8_t axis, int32_t data)
+MACRO(ABS_FIXED_MOVE, uint8_t axis, int32_t data)
+MACRO(SET_PULSE, uint8_t axis, uint32_t data)
+MACRO(CONTINUE_MOVE, uint8_t axis, int32_t data)
+MACRO(AXIS_ASSIGN, uint8_t axis1, uint8_t axis2, uint8_t axis3)
+MACRO(VECTOR_SPEED, uint8_t nMode)
+MACRO(SET_VSV, uint32_t data)
+MACRO(SET_VV, uint32_t data)
+MACRO(SET_VA, uint32_t data)
+MACRO(SET_VD, uint32_t data)
+MACRO(SET_VK, uint32_t data)
+MACRO(SET_VL, uint32_t data)
+MACRO(SET_VAO, int32_t data)
+MACRO(LINE_2D, int32_t fp1, int32_t fp2)
+MACRO(LINE_3D, int32_t fp1, int32_t fp2, int32_t fp3)
+MACRO(ARC_CW, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2)
+MACRO(ARC_CCW, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2)
+MACRO(CIRCLE_CW, int32_t cp1, int32_t cp2)
+MACRO(CIRCLE_CCW, int32_t cp1, int32_t cp2)
+MACRO(ABS_LINE_2D, int32_t fp1, int32_t fp2)
+MACRO(ABS_LINE_3D, int32_t fp1, int32_t fp2, int32_t fp3)
+MACRO(ABS_ARC_CW, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2)
+MACRO(ABS_ARC_CCW, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2)
+MACRO(SYNC_ACTION, uint8_t axis1, uint8_t axis2, uint32_t nSYNC, uint8_t nDRV, uint8_t nLATCH, uint8_t nPRESET,
+      uint8_t nOUT, uint8_t nINT, uint8_t isrNoX, uint8_t isrNoY, uint8_t isrNoZ, uint8_t isrNoU)
+MACRO(CLEAR_SYNC_ACTION, uint8_t triggerAxis)
+MACRO(SET_ACTIVATION_FACTORS, uint8_t triggerAxis, uint32_t nSYNC)
+MACRO(SET_ACTIVATION_AXIS, uint8_t triggerAxis, uint8_t activationAxis)
+MACRO(SET_ACTION, uint8_t activationAxis, uint8_t nDRV, uint8_t nLATCH, uint8_t nPRESET, uint8_t nOUT, uint8_t nINT,
+      uint8_t isrNoX, uint8_t isrNoY, uint8_t isrNoZ, uint8_t isrNoU)
+MACRO(SET_COMPARE, uint8_t axis, uint8_t nSELECT, uint8_t nTYPE, int32_t data)
+MACRO(GET_LATCH, uint8_t axis)
+MACRO(SET_PRESET, uint8_t axis, int32_t data)
+MACRO(SET_OUT, uint8_t axis, uint8_t outEdge, uint8_t PulseWidth)
+MACRO(ENABLE_INT)
+MACRO(DISABLE_INT)
+MACRO(INTFACTOR_ENABLE, uint8_t axis, uint8_t nINT, uint8_t isrNo)
+MACRO(INTFACTOR_DISABLE, uint8_t axis, uint8_t nINT)
+MACRO(RECTANGLE, uint8_t axis1, uint8_t axis2, uint8_t nAcc, uint8_t Sp, uint8_t nDir, int32_t Lp, int32_t Wp,
+      int32_t Rp, uint32_t RSV, uint32_t RV, uint32_t RA, uint32_t RD)
+MACRO(LINE_2D_INITIAL, uint8_t axis1, uint8_t axis2, uint32_t VSV, uint32_t VV, uint32_t VA)
+MACRO(LINE_2D_CONTINUE, uint8_t nType, int32_t fp1, int32_t fp2)
+MACRO(ABS_LINE_2D_CONTINUE, uint8_t nType, int32_t fp1, int32_t fp2)
+MACRO(LINE_3D_INITIAL, uint8_t axis1, uint8_t axis2, uint8_t axis3, uint32_t VSV, uint32_t VV, uint32_t VA)
+MACRO(LINE_3D_CONTINUE, uint8_t nType, int32_t fp1, int32_t fp2, int32_t fp3)
+MACRO(ABS_LINE_3D_CONTINUE, uint8_t nType, int32_t fp1, int32_t fp2, int32_t fp3)
+MACRO(MIX_2D_INITIAL, uint8_t axis1, uint8_t axis2, uint8_t nAcc, uint32_t VSV, uint32_t VV, uint32_t VA)
+MACRO(MIX_2D_CONTINUE, uint8_t nAcc, uint8_t nType, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2)
+MACRO(ABS_MIX_2D_CONTINUE, uint8_t nAcc, uint8_t nType, int32_t cp1, int32_t cp2, int32_t fp1, int32_t fp2)
+MACRO(HELIX_3D, uint8_t axis1, uint8_t axis2, uint8_t axis3, uint8_t nDir, uint32_t VV, int32_t cp1, int32_t cp2,
+      int32_t cycle, int32_t pitch)
+MACRO(RATIO_INITIAL, uint8_t axis1, uint8_t axis2, uint32_t SV, uint32_t V, uint32_t A, uint8_t CMX, uint8_t CDV)
+MACRO(RATIO_2D, uint8_t nType, int32_t data, uint8_t nDir)
+MACRO(DRV_HOLD, uint8_t axis)
+MACRO(DRV_START, uint8_t axis)
+MACRO(STOP_SLOWLY, uint8_t axis)
+MACRO(STOP_SUDDENLY, uint8_t axis)
+MACRO(CLEAR_STOP, uint8_t axis)
+MACRO(VSTOP_SLOWLY)
+MACRO(VSTOP_SUDDENLY)
+MACRO(INTP_END, uint8_t nType)
