@@ -293,12 +293,12 @@ int ETM_SetNET(void *s, const char *ServerIP, const char *ServerMask, const char
     return SUCCESS;
 }
 
-static int set_ip(void *s, const char *t, uint32_t *kept)
+static int set_ip(void *s, const char *t, uint32_t *field)
 {
     uint32_t a;
     CHECK(chk(s, 0));
     if (!parse_ip(t, &a)) return PAR_ERROR;
-    *kept = a;
+    *field = a;
     return SUCCESS;
 }
 
@@ -376,13 +376,6 @@ uint8_t ETM_Reset_PWD(const char *p)
 /* ---------------------------------------------------------------- job 7: card and module */
 
 typedef struct { uint16_t Etm8194hState, I8094hState, IllegalFuncErr; } ETM_STATE;
-
-int ETM_GET_MODULE_ID(void *s, uint8_t cardNo, uint16_t *ModID)
-{
-    CHECK(chk(s, cardNo));
-    *ModID = MODULE_ID;
-    return SUCCESS;
-}
 
 int ETM_GET_ETM8194H_FIRMWARE_VERSION(void *s, int32_t *ver)
 {
@@ -530,6 +523,29 @@ GET_AXIS(GET_ERROR_CODE, uint16_t, ax[i].err)
 GET_AXIS(GET_STOP_STATUS, uint8_t, ax[i].stop)
 GET_AXIS(GET_LATCH, int32_t, ax[i].latch)
 
+/* the axes whose error code is set, or (driving) that drive */
+static uint8_t axes_where(int drive)
+{
+    int i, m = 0;
+    for (i = 0; i < 4; i++) m |= (drive ? driving(i) : ax[i].err != 0) << i;
+    return (uint8_t)m;
+}
+
+/* a read of one value of the card */
+#define GET_CARD(name, T, value) \
+    int ETM_##name(void *s, uint8_t cardNo, T *v) { CHECK(chk(s, cardNo)); *v = (value); return SUCCESS; }
+GET_CARD(GET_MODULE_ID, uint16_t, MODULE_ID)
+GET_CARD(GET_ERROR_STATE, uint8_t, axes_where(0))
+GET_CARD(GET_DRIVING_AXIS, uint8_t, axes_where(1))
+GET_CARD(GET_EMERGENCY_STATE, uint8_t, emg)
+GET_CARD(GET_FREE_BUFFER, uint8_t, 2)             /* moves finish the moment they are given: */
+GET_CARD(GET_INTERPOL_RDY_FLAG, uint8_t, 3)       /* both buffer levels are always free */
+GET_CARD(FRNET_SCAN_DI_MODULE, uint16_t, frnet_written)
+GET_CARD(GET_FRNET_TRIGGER_EVENT_SETTING, uint8_t, frnet_event)
+GET_CARD(GET_LINE_SCAN_DONE, uint8_t, scan_done)
+GET_CARD(GET_RUNNING_MACRO_NO, uint16_t, running)
+GET_CARD(GET_MP_DOWNLOAD_STATUS, MP_DOWNLOAD_INFO, dl)
+
 typedef struct { int32_t LP, EP; uint32_t CV, CA; uint16_t AxisDi, ErrorCode; uint8_t MacroState, EmgState; } MOTION_STATUS;
 typedef struct { int32_t LP, EP; uint16_t AxisDi, ErrorCode; uint8_t MacroState, EmgState; } MOTION_POSITION;
 
@@ -550,44 +566,6 @@ int ETM_GET_MOTION_POSITION(void *s, uint8_t cardNo, MOTION_POSITION *m)
 {
     CHECK(chk(s, cardNo));
     MOTION_OF_X(m);
-    return SUCCESS;
-}
-
-int ETM_GET_ERROR_STATE(void *s, uint8_t cardNo, uint8_t *ErrState)
-{
-    int i;
-    CHECK(chk(s, cardNo));
-    for (*ErrState = 0, i = 0; i < 4; i++) *ErrState |= (ax[i].err != 0) << i;
-    return SUCCESS;
-}
-
-int ETM_GET_DRIVING_AXIS(void *s, uint8_t cardNo, uint8_t *DrvAxis)
-{
-    int i;
-    CHECK(chk(s, cardNo));
-    for (*DrvAxis = 0, i = 0; i < 4; i++) *DrvAxis |= driving(i) << i;
-    return SUCCESS;
-}
-
-int ETM_GET_EMERGENCY_STATE(void *s, uint8_t cardNo, uint8_t *EmgState)
-{
-    CHECK(chk(s, cardNo));
-    *EmgState = emg;
-    return SUCCESS;
-}
-
-/* moves finish the moment they are given: both buffer levels are always free */
-int ETM_GET_FREE_BUFFER(void *s, uint8_t cardNo, uint8_t *FreeBufNum)
-{
-    CHECK(chk(s, cardNo));
-    *FreeBufNum = 2;
-    return SUCCESS;
-}
-
-int ETM_GET_INTERPOL_RDY_FLAG(void *s, uint8_t cardNo, uint8_t *flag)
-{
-    CHECK(chk(s, cardNo));
-    *flag = 3;
     return SUCCESS;
 }
 
@@ -718,13 +696,6 @@ int ETM_FRNET_READ_GROUP_DI(void *s, uint8_t cardNo, int16_t wGroup, uint16_t *p
     return ETM_FRNET_READ_MULTI_GROUP_DIO(s, cardNo, wGroup, 1, pwGroupStatus, 1);
 }
 
-int ETM_FRNET_SCAN_DI_MODULE(void *s, uint8_t cardNo, uint16_t *wDIModules)
-{
-    CHECK(chk(s, cardNo));
-    *wDIModules = frnet_written;
-    return SUCCESS;
-}
-
 int ETM_FRNET_WRITE_SINGLE_DO(void *s, uint8_t cardNo, uint8_t wGroup, int32_t dwChannelNo, uint8_t bOutput)
 {
     CHECK(chk_change(s, cardNo, -1));
@@ -757,13 +728,6 @@ int ETM_SET_FRNET_TRIGGER_EVENT(void *s, uint8_t cardNo, uint8_t bEnableDisable)
     CHECK(chk_change(s, cardNo, -1));
     if (bEnableDisable > 1) return PAR_ERROR;
     frnet_event = bEnableDisable;
-    return SUCCESS;
-}
-
-int ETM_GET_FRNET_TRIGGER_EVENT_SETTING(void *s, uint8_t cardNo, uint8_t *pbEnableDisable)
-{
-    CHECK(chk(s, cardNo));
-    *pbEnableDisable = frnet_event;
     return SUCCESS;
 }
 
@@ -981,13 +945,6 @@ int ETM_LINE_SCAN_START(void *s, uint8_t cardNo, uint8_t axis, uint8_t nType, in
     return SUCCESS;
 }
 
-int ETM_GET_LINE_SCAN_DONE(void *s, uint8_t cardNo, uint8_t *LScanState)
-{
-    CHECK(chk(s, cardNo));
-    *LScanState = scan_done;
-    return SUCCESS;
-}
-
 /* ---------------------------------------------------------------- jobs 18, 19: triggers, compare and interrupts */
 
 SETUP(SET_ACTIVATION_FACTORS, P_SYNC, nSYNC, int32_t nSYNC)
@@ -1178,20 +1135,6 @@ int ETM_MP_TERMINATE(void *s, uint8_t cardNo)
 {
     CHECK(chk(s, cardNo));
     running = running_state = 0;
-    return SUCCESS;
-}
-
-int ETM_GET_RUNNING_MACRO_NO(void *s, uint8_t cardNo, uint16_t *wMacroNo)
-{
-    CHECK(chk(s, cardNo));
-    *wMacroNo = running;
-    return SUCCESS;
-}
-
-int ETM_GET_MP_DOWNLOAD_STATUS(void *s, uint8_t cardNo, MP_DOWNLOAD_INFO *pInfo)
-{
-    CHECK(chk(s, cardNo));
-    *pInfo = dl;
     return SUCCESS;
 }
 
