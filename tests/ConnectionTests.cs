@@ -31,6 +31,8 @@ namespace ET_M8194H_NET_API.Tests
             Assert.Equal(1, count);
             Assert.Equal(ETM_RETURN.SUCCESS, ETM.DISCONNECT(a));
 
+            Assert.Equal(ETM_RETURN.INVALID_HANDLE, ETM.FIXED_MOVE(a, 0, ETM.AXIS_X, 1));
+            Assert.Equal(ETM_RETURN.INVALID_HANDLE, ETM.MP_CREATE(a, 0, ETM.MP1));
             Assert.Equal(IntPtr.Zero, ETM.CONNECT(new StringBuilder("127.0.0.256"), 1000).Handle);
             Assert.Equal(IntPtr.Zero, ETM.ETM_CONNECT_W(new StringBuilder("localhost"), 1000, 1000).Handle);
         }

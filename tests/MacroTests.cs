@@ -84,5 +84,17 @@ namespace ET_M8194H_NET_API.Tests
             Assert.Equal(ETM_RETURN.MB_ILLEGAL_DATA_VALUE, ETM.MP_CALL(s, 0, ETM.MP177));
             Assert.Equal(ETM_RETURN.MB_ILLEGAL_DATA_ADDRESS, ETM.MP_CREATE(s, 0, 0));
         }
+
+        [Fact]
+        public void ProgramPastThousandLinesIsRefused()
+        {
+            Assert.Equal(ETM_RETURN.SUCCESS, ETM.MP_CREATE(s, 0, ETM.MP9));
+            for (int i = 0; i < 1000; i++)
+                Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_NEXT(s, 0));
+            Assert.Equal(ETM_RETURN.MB_ILLEGAL_FUNCTION_CODE, ETM.MACRO_NEXT(s, 0));
+            Assert.Equal(ETM.ERR_EXCEED_MP_MEMORY, Download().wErrCode);
+            Assert.Equal(1000, Download().wLineNo);
+            Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_MP_CLOSE(s, 0));
+        }
     }
 }

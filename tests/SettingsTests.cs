@@ -28,6 +28,23 @@ namespace ET_M8194H_NET_API.Tests
         }
 
         [Fact]
+        public void ModbusFramesOutOfTableOrTooShort()
+        {
+            byte[] res = new byte[64];
+            int len = res.Length;
+            byte[] beyond = { 0, 2, 0, 0, 0, 6, 1, 3, 0, 255, 0, 2 };
+            Assert.Equal(ETM_RETURN.MB_ILLEGAL_DATA_ADDRESS, ETM.MODBUS_CMD(s, beyond, beyond.Length, res, ref len));
+            Assert.Equal(new byte[] { 0, 2, 0, 0, 0, 3, 1, 0x83, 2 }, res[..len]);
+
+            byte[] cut = { 0, 3, 0, 0, 0, 11, 1, 16, 0, 0, 0, 2, 4, 0, 1 };
+            len = res.Length;
+            Assert.Equal(ETM_RETURN.PAR_ERROR, ETM.MODBUS_CMD(s, cut, cut.Length, res, ref len));
+            byte[] read = { 0, 4, 0, 0, 0, 6, 1, 3, 0, 0, 0, 4 };
+            len = 10;
+            Assert.Equal(ETM_RETURN.PAR_ERROR, ETM.MODBUS_CMD(s, read, read.Length, res, ref len));
+        }
+
+        [Fact]
         public void Job3_LockReadAndUnlock()
         {
             StringBuilder start = new StringBuilder(16), end = new StringBuilder(16);
