@@ -384,12 +384,7 @@ int ETM_GET_ETM8194H_FIRMWARE_VERSION(void *s, int32_t *ver)
     return SUCCESS;
 }
 
-int ETM_GET_i8094H_FIRMWARE_VERSION(void *s, int32_t *ver)
-{
-    CHECK(chk(s, 0));
-    *ver = FIRMWARE_VERSION;
-    return SUCCESS;
-}
+int ETM_GET_i8094H_FIRMWARE_VERSION(void *s, int32_t *ver) { return ETM_GET_ETM8194H_FIRMWARE_VERSION(s, ver); }
 
 int ETM_GET_DEVICE_STATE(void *s, uint8_t cardNo, ETM_STATE *st)
 {
