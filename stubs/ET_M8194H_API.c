@@ -78,13 +78,16 @@ static uint8_t kept[2][178];              /* [MP, ISR][number]: kept programs */
 
 /* ---------------------------------------------------------------- shared checks */
 
-static int is_open(void *s)
+/* the slot of an open handle, -1 when it is not open */
+static int slot_of(void *s)
 {
     int i;
     for (i = 0; i < MAX_CONN; i++)
-        if (s && conn[i] == (intptr_t)s) return 1;
-    return 0;
+        if (s && conn[i] == (intptr_t)s) return i;
+    return -1;
 }
+
+static int is_open(void *s) { return slot_of(s) >= 0; }
 
 static int chk(void *s, uint8_t cardNo)
 {
@@ -95,8 +98,7 @@ static int chk(void *s, uint8_t cardNo)
 /* axis: an AXIS_ bit code or mask; single: exactly one bit wanted */
 static int chk_axis(void *s, uint8_t cardNo, uint8_t axis, int single)
 {
-    int r = chk(s, cardNo);
-    if (r) return r;
+    CHECK(chk(s, cardNo));
     return axis < 1 || axis > 15 || (single && (axis & (axis - 1))) ? PAR_ERROR : SUCCESS;
 }
 
@@ -143,6 +145,18 @@ static int parse_ip(const char *t, uint32_t *ip)
 
 #define EACH(i, mask) for (i = 0; i < 4; i++) if ((mask) >> i & 1)
 
+#define UNPAREN(...) __VA_ARGS__
+
+/* a call on an axis mask: once check passes, each axis i of the mask does what follows params */
+#define PER_AXIS(name, check, params, ...)                   \
+    int ETM_##name(void *s, uint8_t cardNo, UNPAREN params)  \
+    {                                                        \
+        int i;                                               \
+        CHECK(check);                                        \
+        EACH(i, axis) __VA_ARGS__;                           \
+        return SUCCESS;                                      \
+    }
+
 static int driving(int i) { return ax[i].speed && !ax[i].hold; }
 
 static int32_t cv(int i) { return !driving(i) ? 0 : ax[i].speed < 0 ? -ax[i].speed : ax[i].speed; }
@@ -187,10 +201,10 @@ void *ETM_CONNECT_W(const uint16_t *ip, int dwMbusTimeout, int lConTimeout)
 
 int ETM_DISCONNECT(void *s)
 {
-    int i;
-    for (i = 0; i < MAX_CONN; i++)
-        if (s && conn[i] == (intptr_t)s) { conn[i] = 0; return SUCCESS; }
-    return INVALID_HANDLE;
+    int i = slot_of(s);
+    if (i < 0) return INVALID_HANDLE;
+    conn[i] = 0;
+    return SUCCESS;
 }
 
 int ETM_CONNECTION_STATE(void *s) { return is_open(s) ? ETM_CONNECTED : ETM_DISCONNECTED; }
@@ -476,17 +490,9 @@ int ETM_READ_MD(void *s, uint8_t cardNo, int32_t mdNo, int32_t *ldata, float *fd
 
 /* ---------------------------------------------------------------- jobs 10, 11: positions and status */
 
-#define SET_AXIS(name, field, single)                                  \
-    int ETM_##name(void *s, uint8_t cardNo, uint8_t axis, int32_t v)   \
-    {                                                                  \
-        int i;                                                         \
-        CHECK(chk_axis(s, cardNo, axis, single));                      \
-        EACH(i, axis) ax[i].field = v;                                 \
-        return SUCCESS;                                                \
-    }
-SET_AXIS(SET_LP, lp, 0)
-SET_AXIS(SET_EP, ep, 0)
-SET_AXIS(ABS_SET_POSITION, abs, 1)
+PER_AXIS(SET_LP, chk_axis(s, cardNo, axis, 0), (uint8_t axis, int32_t v), ax[i].lp = v)
+PER_AXIS(SET_EP, chk_axis(s, cardNo, axis, 0), (uint8_t axis, int32_t v), ax[i].ep = v)
+PER_AXIS(ABS_SET_POSITION, chk_axis(s, cardNo, axis, 1), (uint8_t axis, int32_t v), ax[i].abs = v)
 
 /* a read of one axis, and its _4_AXIS form for X, Y, Z, U */
 #define GET_AXIS(name, T, value)                                             \
@@ -630,21 +636,9 @@ SETUP(SET_HOME_MODE, P_HOME_MODE, (int64_t)((uint32_t)nStep1 << 24 | nStep2 << 1
 SETUP(SET_OUT, P_OUT, outEdge << 8 | PulseWidth, uint8_t outEdge, uint8_t PulseWidth)
 SETUP(SET_COMPARE, P_COMPARE, (int64_t)(nSELECT << 8 | nTYPE) << 32 | (uint32_t)data, uint8_t nSELECT, uint8_t nTYPE, int32_t data)
 
-int ETM_SET_SLMT(void *s, uint8_t cardNo, uint8_t axis, int32_t dwFL, int32_t dwRL, uint8_t nType)
-{
-    int i;
-    CHECK(chk_change(s, cardNo, axis));
-    EACH(i, axis) ax[i].fl = dwFL, ax[i].rl = dwRL, ax[i].slmt = 1;
-    return SUCCESS;
-}
-
-int ETM_CLEAR_SLMT(void *s, uint8_t cardNo, uint8_t axis)
-{
-    int i;
-    CHECK(chk_change(s, cardNo, axis));
-    EACH(i, axis) ax[i].slmt = 0;
-    return SUCCESS;
-}
+PER_AXIS(SET_SLMT, chk_change(s, cardNo, axis), (uint8_t axis, int32_t dwFL, int32_t dwRL, uint8_t nType),
+         ax[i].fl = dwFL, ax[i].rl = dwRL, ax[i].slmt = 1)
+PER_AXIS(CLEAR_SLMT, chk_change(s, cardNo, axis), (uint8_t axis), ax[i].slmt = 0)
 
 /* a set-up call of the assigned axes' vector, which names no axis */
 #define VSETUP(name, slot, T) \
@@ -745,29 +739,9 @@ static void move(int i, int64_t d)
     }
 }
 
-int ETM_FIXED_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
-{
-    int i;
-    CHECK(chk_move(s, cardNo, axis));
-    EACH(i, axis) move(i, data);
-    return SUCCESS;
-}
-
-int ETM_ABS_FIXED_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
-{
-    int i;
-    CHECK(chk_move(s, cardNo, axis));
-    EACH(i, axis) move(i, (int64_t)data - ax[i].lp);
-    return SUCCESS;
-}
-
-int ETM_CONTINUE_MOVE(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
-{
-    int i;
-    CHECK(chk_move(s, cardNo, axis));
-    EACH(i, axis) ax[i].speed = data, ax[i].hold = 0;
-    return SUCCESS;
-}
+PER_AXIS(FIXED_MOVE, chk_move(s, cardNo, axis), (uint8_t axis, int32_t data), move(i, data))
+PER_AXIS(ABS_FIXED_MOVE, chk_move(s, cardNo, axis), (uint8_t axis, int32_t data), move(i, (int64_t)data - ax[i].lp))
+PER_AXIS(CONTINUE_MOVE, chk_move(s, cardNo, axis), (uint8_t axis, int32_t data), ax[i].speed = data, ax[i].hold = 0)
 
 int ETM_CHANGE_VEL_ON_FLY(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
 {
@@ -780,13 +754,7 @@ int ETM_CHANGE_VEL_ON_FLY(void *s, uint8_t cardNo, uint8_t axis, int32_t data)
 
 /* ---------------------------------------------------------------- job 14: homing */
 
-int ETM_HOME_START(void *s, uint8_t cardNo, uint8_t axis)
-{
-    int i;
-    CHECK(chk_move(s, cardNo, axis));
-    EACH(i, axis) ax[i].lp = ax[i].ep = ax[i].abs = 0, ax[i].home = 1;
-    return SUCCESS;
-}
+PER_AXIS(HOME_START, chk_move(s, cardNo, axis), (uint8_t axis), ax[i].lp = ax[i].ep = ax[i].abs = 0, ax[i].home = 1)
 
 /* ---------------------------------------------------------------- jobs 15, 16: interpolation, continuous paths */
 
@@ -831,7 +799,6 @@ static int go(void *s, uint8_t cardNo, int kind, int n, const int32_t *p, int ab
     return SUCCESS;
 }
 
-#define UNPAREN(...) __VA_ARGS__
 /* an interpolation or segment call: the assigned axes go by (or to) the values listed after params */
 #define INTP(name, kind, absolute, params, ...)                                    \
     int ETM_##name(void *s, uint8_t cardNo, UNPAREN params)                        \
@@ -977,13 +944,7 @@ int ETM_SYNC_ACTION(void *s, uint8_t cardNo, uint8_t axis1, uint8_t axis2, uint3
     return set_action(s, cardNo, axis2, nLATCH, nPRESET, nINT);
 }
 
-int ETM_CLEAR_SYNC_ACTION(void *s, uint8_t cardNo, uint8_t triggerAxis)
-{
-    int i;
-    CHECK(chk_change(s, cardNo, triggerAxis));
-    EACH(i, triggerAxis) ax[i].act = 0;
-    return SUCCESS;
-}
+PER_AXIS(CLEAR_SYNC_ACTION, chk_change(s, cardNo, axis), (uint8_t axis), ax[i].act = 0)
 
 int ETM_ENABLE_INT(void *s, uint8_t cardNo) { return set_flag(s, cardNo, &int_off, 0); }
 
@@ -1042,21 +1003,8 @@ int ETM_CLEAR_STOP(void *s, uint8_t cardNo, uint8_t axis)
     return SUCCESS;
 }
 
-int ETM_DRV_HOLD(void *s, uint8_t cardNo, uint8_t axis)
-{
-    int i;
-    CHECK(chk_change(s, cardNo, axis));
-    EACH(i, axis) ax[i].hold = ax[i].speed != 0;
-    return SUCCESS;
-}
-
-int ETM_DRV_START(void *s, uint8_t cardNo, uint8_t axis)
-{
-    int i;
-    CHECK(chk_change(s, cardNo, axis));
-    EACH(i, axis) ax[i].hold = 0;
-    return SUCCESS;
-}
+PER_AXIS(DRV_HOLD, chk_change(s, cardNo, axis), (uint8_t axis), ax[i].hold = ax[i].speed != 0)
+PER_AXIS(DRV_START, chk_change(s, cardNo, axis), (uint8_t axis), ax[i].hold = 0)
 
 int ETM_STOP_WAIT(void *s, uint8_t cardNo, uint8_t axis)
 {
