@@ -2695,9 +2695,9 @@ namespace ET_M8194H_NET_API
         public static extern ETM_RETURN MACRO_GET_HOME_SEARCH_STATE(EtmHandle s, byte cardNo, byte axis);
 
         /// <summary>
-        /// Overload taking only the card. It is resolved by the argument count.
+        /// Overload taking only the card: the recorded form of GET_ERROR_STATE.
         /// </summary>
-        [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_MACRO_GET_ERROR")]
+        [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_MACRO_GET_ERROR_STATE")]
         public static extern ETM_RETURN MACRO_GET_ERROR(EtmHandle s, byte cardNo);
 
         /// <summary>
@@ -3225,9 +3225,9 @@ namespace ET_M8194H_NET_API
         public static extern ETM_RETURN MACRO_VSTOP_SUDDENLY(EtmHandle s, byte cardNo);
 
         /// <summary>
-        /// Overload taking only the card, resolved by the argument count.
+        /// Overload taking only the card: the recorded form of CLEAR_VSTOP.
         /// </summary>
-        [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_MACRO_CLEAR_STOP")]
+        [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_MACRO_CLEAR_VSTOP")]
         public static extern ETM_RETURN MACRO_CLEAR_STOP(EtmHandle s, byte cardNo);
 
         /// <summary>

@@ -1092,7 +1092,7 @@ static int line(void *s, uint8_t cardNo, int cmd)
     return SUCCESS;
 }
 
-/* the MACRO_ entry points, each with its parameters; where two overloads share one, the longer list */
+/* the MACRO_ entry points, each with its parameters */
 #define MACRO(name, ...) \
     int ETM_MACRO_##name(void *s, uint8_t cardNo, ##__VA_ARGS__) { return line(s, cardNo, __COUNTER__ + 1); }
 MACRO(MP_CALL, uint8_t mpNo)
@@ -1142,6 +1142,7 @@ MACRO(GET_ERROR, uint8_t axis, uint8_t bInputSignal)
 MACRO(GET_DI_SIGNAL_ALL, uint8_t axis)
 MACRO(GET_HOME_SEARCH_STATE, uint8_t axis)
 MACRO(GET_ERROR_CODE, uint8_t axis)
+MACRO(GET_ERROR_STATE)
 MACRO(FRNET_IN, uint8_t wGroup)
 MACRO(FRNET_OUT, uint8_t wGroup, uint32_t data)
 MACRO(FRNET_READ, uint8_t bGroup, uint32_t dwChannel)
@@ -1219,4 +1220,5 @@ MACRO(STOP_SUDDENLY, uint8_t axis)
 MACRO(CLEAR_STOP, uint8_t axis)
 MACRO(VSTOP_SLOWLY)
 MACRO(VSTOP_SUDDENLY)
+MACRO(CLEAR_VSTOP)
 MACRO(INTP_END, uint8_t nType)

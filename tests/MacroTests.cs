@@ -37,9 +37,11 @@ namespace ET_M8194H_NET_API.Tests
             Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_CLEAR_STOP(s, 0, ETM.AXIS_X));
             ushort clearStop = Download().wCmd;
             Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_CLEAR_STOP(s, 0));
-            Assert.Equal(clearStop, Download().wCmd);
+            Assert.NotEqual(clearStop, Download().wCmd);
             Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_GET_ERROR(s, 0, ETM.AXIS_X, 1));
+            ushort getError = Download().wCmd;
             Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_GET_ERROR(s, 0));
+            Assert.NotEqual(getError, Download().wCmd);
             Assert.Equal(ETM_RETURN.SUCCESS, ETM.MACRO_MP_CALL(s, 0, ETM.MP6));
             MP_DOWNLOAD_INFO info = Download();
             Assert.Equal(new[] { 5, 0, 7, 0 }, new int[] { info.MpNo, info.IsrNo, info.wLineNo, info.wErrCode });
