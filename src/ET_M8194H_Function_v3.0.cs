@@ -1,5 +1,4 @@
 using System;
-using System.Security;
 using System.Runtime.InteropServices;
 
 namespace ET_M8194H_NET_API
