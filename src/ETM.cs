@@ -1092,7 +1092,7 @@ namespace ET_M8194H_NET_API
                     StringBuilder IpAddr, int dwMbusTimeout, int lConTimeout);
 
         // =========================================================================
-        /// function name: 	   CONES()
+        /// function name: 	   DISCONNECT()
         ///  explain: 	      The network connection disconnect
         ///
         /// NO.：				    
@@ -1438,7 +1438,7 @@ namespace ET_M8194H_NET_API
         public static extern ETM_RETURN ABS_GET_POSITION(EtmHandle s, byte cardNo, byte singleAxis, out Int32 LpAbsValue);
 
         // =========================================================================
-        /// function name: 	   ABS_GET_POSITION2
+        /// function name: 	   ABS_GET_POSITION_4_AXIS()
         ///  explain: 	      Get 4 tracking absolute position. To represent the cnt of the x, y, z, u Axis, the abs position (pulse number)?
         ///                   
         /// NO.： A-40-9			           4ษ????หตฮป			It is an add for this abs.		  						
@@ -1670,7 +1670,7 @@ namespace ET_M8194H_NET_API
         // ------------------------ FRNET 2 output functions-----------
 
         // =========================================================================/// 
-        /// function name: 	FRNET_WRITE_SINGLE_DIO()
+        /// function name: 	FRNET_WRITE_SINGLE_DO()
         ///  explain:		         Set the FRNET_READ_SINGLE_DIO single channel digital input signal of output equipment			 
         /// NO.： D-05-1			    
         [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_FRNET_WRITE_SINGLE_DO")]
@@ -2323,7 +2323,7 @@ namespace ET_M8194H_NET_API
 
 
         //=======objects MACRO(select), others INIT should be added===========
-        //#### MACRO_SERVO_ON()->is ok,  SREOV_ON()->is error ;  
+        //#### MACRO_SERVO_ON()->is ok,  SERVO_ON()->is error ;  
         //#### MACRO_HOME_START() ->is ok, HOME_START() ->is error
 
         [DllImport(ETM_API_DLL, CallingConvention = CallingConvention.StdCall, EntryPoint = "ETM_MACRO_MP_CALL")]
@@ -2687,7 +2687,7 @@ namespace ET_M8194H_NET_API
 
         // =========================================================================
         /// function name: 	   MACRO_GET_HOME_SEARCH_STATE
-        ///  explain: 	      Macro read to return home state (similar GET_HOME_SEARCHT_STATE)				
+        ///  explain: 	      Macro read to return home state (similar GET_HOME_SEARCH_STATE)				
         ///                    
         /// NO.£ A-34-1b		    			
         // =========================================================================
@@ -2708,7 +2708,7 @@ namespace ET_M8194H_NET_API
 
 
         // =========================================================================
-        /// function name: 	   R?_FRNET_IN()
+        /// function name: 	   MACRO_FRNET_IN()
         ///  explain: 	      Macro read FRNET input card	 
         /// [B-14]						    			  						
         // =========================================================================
